@@ -27,7 +27,7 @@ while ((line = Console.ReadLine()) != null)
     switch (words[0])
     {
         case "frame":
-            Time.deltaTime = words.Length > 1 ? float.Parse(words[1], CultureInfo.InvariantCulture) : 0.02f;
+            Time.deltaTime = float.TryParse(words.ElementAtOrDefault(1), CultureInfo.InvariantCulture, out var seconds) ? seconds : 0.02f;
             Scene.Frame(scene);
             break;
         case "enter":
