@@ -51,7 +51,7 @@ namespace UnityEngine
         /// <summary>Calls the named method, private or public, on each component that has it.</summary>
         public void SendMessage(string methodName, object value = null)
         {
-            foreach (var component in components.ToArray())
+            foreach (var component in components)
             {
                 var method = component.GetType().GetMethod(methodName,
                     BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);

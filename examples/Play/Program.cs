@@ -127,7 +127,7 @@ public static class Scene
     /// <summary>Calls Update on every active object.</summary>
     public static void Frame(List<GameObject> scene)
     {
-        foreach (var active in scene.Where(o => o.activeSelf).ToList())
+        foreach (var active in scene.Where(o => o.activeSelf))
         {
             active.SendMessage("Update");
         }
